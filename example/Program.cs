@@ -23,13 +23,15 @@ foreach (var o in Engine.objects.Where(o => o.activeInHierarchy))
     {
         text += " in " + t.parent.gameObject.name;
     }
-    if (o.GetComponent<Canvas>() != null)
+    var canvas = o.GetComponent<Canvas>();
+    if (canvas != null)
     {
-        text += o.GetComponent<Canvas>().enabled ? " canvas shows" : " canvas hidden";
+        text += canvas.enabled ? " canvas shows" : " canvas hidden";
     }
-    if (o.GetComponent<UnityEngine.UI.Image>() != null)
+    var image = o.GetComponent<UnityEngine.UI.Image>();
+    if (image != null)
     {
-        text += o.GetComponent<UnityEngine.UI.Image>().enabled ? " image shows" : " image hidden";
+        text += image.enabled ? " image shows" : " image hidden";
     }
     Console.WriteLine(text);
 }
