@@ -15,7 +15,7 @@ static class Play
     public static void Title()
     {
         Engine.objects.Clear();
-        Engine.Frame();
+        Engine.Frame(); // lets go of the keys that the last test held
         AudioManager.instance = null;
         House.disabled = House1.disabled = House2.disabled = House3.disabled = NPCThought.disabled = true;
         Pickup.count = 0;
