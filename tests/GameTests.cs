@@ -47,7 +47,9 @@ public class AudioManagerTests
         var manager = AudioManager.instance;
         Play.Frames(1, "space");
         Assert.Equal("Titelscreen", Engine.scene);
+        var second = Engine.objects.Last(o => o.name == "AudioManager").GetComponent<AudioManager>();
         Play.Frames(1);
+        Assert.All(second.sounds, s => Assert.Null(s.source));
         Assert.Same(manager, AudioManager.instance);
         Assert.Single(Engine.objects, o => o.GetComponent<AudioManager>() != null);
         Assert.Single(Regex.Matches(Play.output.ToString(), "play theme"));
@@ -174,6 +176,10 @@ public class EndTests
         Assert.True(Play.Find(end).activeSelf);
         Assert.Single(new[] { "End", "End1", "End2", "End3" }, name => Play.Find(name).activeSelf);
         Assert.True(Play.Find("EndUI").GetComponent<Canvas>().enabled);
+        foreach (var other in new[] { "House", "House1", "House2", "House3" }.Where(name => name != house))
+        {
+            Object.Destroy(Play.Find(other));
+        }
         Play.Frames(1, "space");
         Assert.Equal("Titelscreen", Engine.scene);
     }
