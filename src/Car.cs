@@ -32,7 +32,10 @@ public class Car : MonoBehaviour
 
     void OnCollisionExit2D(Collision2D collision)
     {
+        if (collision.gameObject.name == "Player")
+        {
             carStop = false;
+        }
     }
     private void Start()
     {
@@ -50,12 +53,12 @@ public class Car : MonoBehaviour
             movingright = true;
         }
 
-        if (transform.position.x < punkt0 && transform.position.x != punkt0)
+        if (transform.position.x < punkt0 && transform.position.x != punkt0 && !carStop)
         {
             transform.Rotate(Vector3.forward * -180);
         }
 
-        if (transform.position.x > punkt1)
+        if (transform.position.x > punkt1 && !movingleft)
         {
             movingleft = true;
             movingright = false;

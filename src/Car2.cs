@@ -34,7 +34,10 @@ public class Car2 : MonoBehaviour
 
     void OnCollisionExit2D(Collision2D collision)
     {
-        carStop = false;
+        if (collision.gameObject.name == "Player")
+        {
+            carStop = false;
+        }
     }
     private void Start()
     {
@@ -52,12 +55,12 @@ public class Car2 : MonoBehaviour
             movingright = true;
         }
 
-        if (transform.position.y < punkt0 && transform.position.y != punkt0)
+        if (transform.position.y < punkt0 && transform.position.y != punkt0 && !carStop)
         {
             transform.Rotate(Vector3.forward * -180);
         }
 
-        if (transform.position.y > punkt1)
+        if (transform.position.y > punkt1 && !movingleft)
         {
             movingleft = true;
             movingright = false;
@@ -84,7 +87,7 @@ public class Car2 : MonoBehaviour
         if (!carStop)
         {
             tempPos = transform.position;
-            tempPos.y += 0.1f;
+            tempPos.y += speed;
             transform.position = tempPos;
             tempTime += Time.deltaTime;
         }

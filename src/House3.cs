@@ -6,7 +6,7 @@ public class House3 : MonoBehaviour
     public GameObject objectToDisable;       //The GameObject you want to disable
     public Canvas canvas;
 
-    public static bool disabled = true;
+    public bool disabled = true;
 
     void OnTriggerEnter2D(Collider2D collision)     //when collider enters trigger
     {

@@ -3,7 +3,7 @@ using UnityEngine;
 public class NPCThought : MonoBehaviour
 {
     public GameObject objectToDisable; 
-    public static bool disabled = true;
+    public bool disabled = true;
 
     void OnTriggerEnter2D(Collider2D collision)     //when collider enters trigger
     {

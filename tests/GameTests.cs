@@ -121,7 +121,7 @@ public class CarTests
     [Theory]
     [InlineData("Car", 5f, 0.1f, 0.1f)]
     [InlineData("Car1", 6f, 0.05f, 0.05f)]
-    [InlineData("Car2", 6f, 0.1f, 0.05f)]
+    [InlineData("Car2", 6f, 0.05f, 0.05f)]
     public void ACarPatrolsBetweenItsPointsTurningRoundAtTheEnds(string name, float end, float up, float down)
     {
         Play.Game();
@@ -166,7 +166,7 @@ public class EndTests
     [InlineData("House1", "End1")]
     [InlineData("House2", "End2")]
     [InlineData("House3", "End3")]
-    public void EnteringAHouseShowsItsEndAndSpaceGoesBackToTheTitle(string house, string end)
+    public void EnteringAHouseShowsItsEndAndSpaceGoesBackToTheTitleForANewRound(string house, string end)
     {
         Play.Game();
         Play.Frames(1);
@@ -182,6 +182,9 @@ public class EndTests
         }
         Play.Frames(1, "space");
         Assert.Equal("Titelscreen", Engine.scene);
+        Play.Frames(1, "Fire1");
+        Play.Frames(1);
+        Assert.False(Play.Find(end).activeSelf);
     }
 
     [Fact]

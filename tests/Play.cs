@@ -17,7 +17,6 @@ static class Play
         Engine.objects.Clear();
         Engine.Frame(); // lets go of the keys that the last test held
         AudioManager.instance = null;
-        House.disabled = House1.disabled = House2.disabled = House3.disabled = NPCThought.disabled = true;
         Pickup.count = 0;
         Scenes.Add();
         output = new StringWriter();
