@@ -119,24 +119,24 @@ public class MovementTests
 public class CarTests
 {
     [Theory]
-    [InlineData("Car", 5f, 0.1f, 0.1f)]
-    [InlineData("Car1", 6f, 0.05f, 0.05f)]
-    [InlineData("Car2", 6f, 0.05f, 0.05f)]
-    public void ACarPatrolsBetweenItsPointsTurningRoundAtTheEnds(string name, float end, float up, float down)
+    [InlineData("Car", 5f, 0.1f)]
+    [InlineData("Car1", 6f, 0.05f)]
+    [InlineData("Car2", 6f, 0.05f)]
+    public void ACarPatrolsBetweenItsPointsTurningRoundAtTheEnds(string name, float end, float step)
     {
         Play.Game();
         var car = Play.Find(name).transform;
         float Along() => name == "Car" ? car.position.x : car.position.y;
         float before = Along();
         Play.Frames(1);
-        Assert.Equal(up, Along() - before, 3);
+        Assert.Equal(step, Along() - before, 3);
         Play.FramesUntil(() => car.eulerAngles.z == 180f);
-        Assert.InRange(Along(), end - down, end + up);
+        Assert.InRange(Along(), end - step, end + step);
         before = Along();
         Play.Frames(1);
-        Assert.Equal(-down, Along() - before, 3);
+        Assert.Equal(-step, Along() - before, 3);
         Play.FramesUntil(() => before < (before = Along()));
-        Assert.InRange(Along(), -end - down, -end + up);
+        Assert.InRange(Along(), -end - step, -end + step);
     }
 
     [Theory]
