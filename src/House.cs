@@ -12,7 +12,7 @@ public class House : MonoBehaviour
     {
         disabled = false;
 
-        canvas.GetComponent<Canvas>().enabled = true;
+        canvas.enabled = true;
 
     }
 

@@ -58,7 +58,7 @@ public class UiAppear : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        canvas.GetComponent<Canvas>().enabled = false;
+        canvas.enabled = false;
 
         img01.enabled = false;
 

@@ -85,7 +85,7 @@ public class MovementTests
     {
         Play.Game();
         var player = Play.Find("Player").transform;
-        var animator = player.GetComponent<Animator>();
+        var animator = player.gameObject.GetComponent<Animator>();
         Play.Frames(1, "w");
         Assert.Equal(0.5f, player.position.y, 3);
         Assert.True(animator.GetBool("straight"));

@@ -10,11 +10,6 @@ namespace UnityEngine
 
         internal bool alive => gameObject.components.Contains(this) && Engine.objects.Contains(gameObject);
 
-        public T GetComponent<T>()
-        {
-            return gameObject.GetComponent<T>();
-        }
-
         public bool CompareTag(string tag)
         {
             return gameObject.CompareTag(tag);
