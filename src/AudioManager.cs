@@ -51,9 +51,9 @@ public class AudioManager : MonoBehaviour
     {
         Sound[] s = Array.FindAll(sounds, sound => sound.type == type);
 
-        foreach( Sound V in s)
+        foreach( Sound sound in s)
         {
-            V.source.volume = volume;
+            sound.source.volume = volume;
         }
     }
 }
